@@ -1,0 +1,53 @@
+// Plain stand-in for the Unity engine, not the engine: only the members that src/ and the start call.
+namespace UnityEngine
+{
+    public struct Quaternion
+    {
+        public float x, y, z, w;
+
+        public Quaternion(float x, float y, float z, float w)
+        {
+            this.x = x;
+            this.y = y;
+            this.z = z;
+            this.w = w;
+        }
+
+        public static Quaternion identity { get { return new Quaternion(0, 0, 0, 1); } }
+
+        // A turn of angle degrees about axis.
+        public static Quaternion AngleAxis(float angle, Vector3 axis)
+        {
+            double half = angle * System.Math.PI / 360;
+            Vector3 v = axis * (float)(System.Math.Sin(half) / System.Math.Sqrt(Vector3.Dot(axis, axis)));
+            return new Quaternion(v.x, v.y, v.z, (float)System.Math.Cos(half));
+        }
+
+        // Turns about z, then x, then y, in degrees.
+        public static Quaternion Euler(float x, float y, float z)
+        {
+            return AngleAxis(y, Vector3.up) * AngleAxis(x, Vector3.right) * AngleAxis(z, Vector3.forward);
+        }
+
+        public static Quaternion Inverse(Quaternion q)
+        {
+            return new Quaternion(-q.x, -q.y, -q.z, q.w);
+        }
+
+        public static Quaternion operator *(Quaternion a, Quaternion b)
+        {
+            return new Quaternion(
+                a.w * b.x + a.x * b.w + a.y * b.z - a.z * b.y,
+                a.w * b.y - a.x * b.z + a.y * b.w + a.z * b.x,
+                a.w * b.z + a.x * b.y - a.y * b.x + a.z * b.w,
+                a.w * b.w - a.x * b.x - a.y * b.y - a.z * b.z);
+        }
+
+        public static Vector3 operator *(Quaternion q, Vector3 v)
+        {
+            Vector3 u = new Vector3(q.x, q.y, q.z);
+            Vector3 t = Vector3.Cross(u, v) * 2;
+            return v + t * q.w + Vector3.Cross(u, t);
+        }
+    }
+}
