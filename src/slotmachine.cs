@@ -130,17 +130,17 @@ public class SlotMachine : MonoBehaviour
         betResult = this.gameObject;
         betResult.guiText.text = string.Empty;
  
-        // Stop 1 gets zeroProbability entries, so with 3 it has 3 of the 293 pool entries.
+        // Stop 0 gets zeroProbability entries, so with 3 it has 3 of the 90 pool entries.
         for(int x = 0; x < zeroProbability; x++)
         {
-            weightedReelPoll.Add(1);
+            weightedReelPoll.Add(0);
         }
  
         // Integer division: (100 - 3) / 29 = 3, so each of stops 1 to 29 gets 3 entries and the
         // pool holds 3 + 29 * 3 = 90 entries, not 100.
         int remainingProb = (100-zeroProbability)/29;
  
-        // Stops run 1 to 29; stop 0 is never added, so the first reel can never land on 0.
+        // Stops run 1 to 29; stop 0 already has its share from the loop above.
         for(int y = 1; y < 30; y++)
         {
             for(int z = 0; z < remainingProb; z++)
@@ -471,7 +471,7 @@ public class SlotMachine : MonoBehaviour
             rayTimer1 += Time.deltaTime;
             elapsedTime += Time.deltaTime;
             // One roll per step, shared by reels two to five; each reel takes whatever x is on the
-            // step it stops. Range is 0..29, so unlike the first reel these can land on 0.
+            // step it stops. Range is 0..29.
             int x = Random.Range(0, 30);
             raycam.GetComponent<InputHandler>().enabled = false;
             // Reels stop one at a time: the first after 0.2 s, each later one 0.1 s after the

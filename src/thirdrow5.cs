@@ -21,51 +21,51 @@ public class thirdrow5 : MonoBehaviour {
 			// Codes 1 to 12 follow the shared tag order. Unlisted tags write nothing and leave
 			// rayTimer2 running.
 			case "shoe":
-				Guitext.GetComponent<SlotMachine>().thirdrow4 = 1;
+				Guitext.GetComponent<SlotMachine>().thirdrow5 = 1;
 				Guitext.GetComponent<SlotMachine>().rayTimer2 = 0; 
 				break;
 			case "helmet":
-				Guitext.GetComponent<SlotMachine>().thirdrow4 = 2;
+				Guitext.GetComponent<SlotMachine>().thirdrow5 = 2;
 				Guitext.GetComponent<SlotMachine>().rayTimer2 = 0; 
 				break;
 			case "airball":
-				Guitext.GetComponent<SlotMachine>().thirdrow4 = 3;
+				Guitext.GetComponent<SlotMachine>().thirdrow5 = 3;
 				Guitext.GetComponent<SlotMachine>().rayTimer2 = 0; 
 				break;
 			case "belt":
-				Guitext.GetComponent<SlotMachine>().thirdrow4 = 4;
+				Guitext.GetComponent<SlotMachine>().thirdrow5 = 4;
 				Guitext.GetComponent<SlotMachine>().rayTimer2 = 0; 
 				break;
 			case "gloves":
-				Guitext.GetComponent<SlotMachine>().thirdrow4 = 5;
+				Guitext.GetComponent<SlotMachine>().thirdrow5 = 5;
 				Guitext.GetComponent<SlotMachine>().rayTimer2 = 0; 
 				break;
 			case "goal":
-				Guitext.GetComponent<SlotMachine>().thirdrow4 = 6;
+				Guitext.GetComponent<SlotMachine>().thirdrow5 = 6;
 				Guitext.GetComponent<SlotMachine>().rayTimer2 = 0; 
 				break;
 			case "helm":
-				Guitext.GetComponent<SlotMachine>().thirdrow4 = 7;
+				Guitext.GetComponent<SlotMachine>().thirdrow5 = 7;
 				Guitext.GetComponent<SlotMachine>().rayTimer2 = 0; 
 				break;
 			case "scatter":
-				Guitext.GetComponent<SlotMachine>().thirdrow4 = 8;
+				Guitext.GetComponent<SlotMachine>().thirdrow5 = 8;
 				Guitext.GetComponent<SlotMachine>().rayTimer2 = 0; 
 				break;
 			case "shoulder":
-				Guitext.GetComponent<SlotMachine>().thirdrow4 = 9;
+				Guitext.GetComponent<SlotMachine>().thirdrow5 = 9;
 				Guitext.GetComponent<SlotMachine>().rayTimer2 = 0; 
 				break;
 			case "trophey":
-				Guitext.GetComponent<SlotMachine>().thirdrow4 = 10;
+				Guitext.GetComponent<SlotMachine>().thirdrow5 = 10;
 				Guitext.GetComponent<SlotMachine>().rayTimer2 = 0; 
 				break;
 			case "wild":
-				Guitext.GetComponent<SlotMachine>().thirdrow4 = 11;
+				Guitext.GetComponent<SlotMachine>().thirdrow5 = 11;
 				Guitext.GetComponent<SlotMachine>().rayTimer2 = 0; 
 				break;
 			case "wings":
-				Guitext.GetComponent<SlotMachine>().thirdrow4 = 12;
+				Guitext.GetComponent<SlotMachine>().thirdrow5 = 12;
 				Guitext.GetComponent<SlotMachine>().rayTimer2 = 0; 
 				break;
 			}
