@@ -34,36 +34,20 @@ namespace UnityEngine
                 return;
             }
             RaycastHit hit;
-            Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-            if (Input.GetKeyDown(KeyCode.Mouse0) && Physics.Raycast(ray.origin, ray.direction, out hit, Mathf.Infinity))
+            if (Input.GetKeyDown(KeyCode.Mouse0))
             {
-                foreach (Component component in hit.collider.gameObject.components.ToArray())
+                Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+                if (Physics.Raycast(ray.origin, ray.direction, out hit, Mathf.Infinity))
                 {
-                    if (component is MonoBehaviour behaviour && behaviour.enabled)
+                    foreach (Component component in hit.collider.gameObject.components.ToArray())
                     {
-                        Call(behaviour, "OnMouseDown");
+                        if (component is MonoBehaviour behaviour && behaviour.enabled)
+                        {
+                            Call(behaviour, "OnMouseDown");
+                        }
                     }
                 }
             }
-            Each("Start");
-            Each("FixedUpdate");
-            Each("Update");
-            routines.RemoveAll(routine => !routine.MoveNext());
-            routines.AddRange(newRoutines);
-            newRoutines.Clear();
-            Each("OnGUI");
-            foreach (GameObject o in objects)
-            {
-                if (o.activeInHierarchy && o.animation != null)
-                {
-                    o.animation.Advance(Time.deltaTime);
-                }
-            }
-            Input.EndFrame();
-        }
-
-        static void Each(string method)
-        {
             List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
             foreach (GameObject o in objects)
             {
@@ -75,6 +59,26 @@ namespace UnityEngine
                     }
                 }
             }
+            Each(behaviours, "Start");
+            Each(behaviours, "FixedUpdate");
+            Each(behaviours, "Update");
+            routines.RemoveAll(routine => !routine.MoveNext());
+            routines.AddRange(newRoutines);
+            newRoutines.Clear();
+            Each(behaviours, "OnGUI");
+            foreach (GameObject o in objects)
+            {
+                if (o.activeInHierarchy && o.animation != null)
+                {
+                    o.animation.Advance(Time.deltaTime);
+                }
+            }
+            Input.EndFrame();
+        }
+
+        // Enabled and active is checked per call, since an earlier script may change it.
+        static void Each(List<MonoBehaviour> behaviours, string method)
+        {
             foreach (MonoBehaviour behaviour in behaviours)
             {
                 if (!behaviour.enabled || !behaviour.gameObject.activeInHierarchy)
