@@ -12,6 +12,7 @@ public class CameraTransition : MonoBehaviour
 		if (trans)
 		{
 			StartCoroutine(Transition());
+			trans = false;
 		}
 	}
 

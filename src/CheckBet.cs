@@ -108,7 +108,8 @@ public class CheckBet : MonoBehaviour
                     Guitext.GetComponent<SlotMachine>().yards += 40;
                     Guitext.GetComponent<SlotMachine>().yardcounter += 40;
                 }
-                if (Guitext.GetComponent<SlotMachine>().defensive)
+            }
+            if (temp == 6 && Guitext.GetComponent<SlotMachine>().defensive)
                 {
                     if (winCounter == 2)
                     {
@@ -133,7 +134,6 @@ public class CheckBet : MonoBehaviour
                         Guitext.GetComponent<SlotMachine>().yardcounter += 35;
                     }
                 }
-            }
 
             if (temp == 4 && !Guitext.GetComponent<SlotMachine>().defensive)
             {
@@ -161,7 +161,8 @@ public class CheckBet : MonoBehaviour
                     Guitext.GetComponent<SlotMachine>().yards += 35;
                     Guitext.GetComponent<SlotMachine>().yardcounter += 35;
                 }
-                if (Guitext.GetComponent<SlotMachine>().defensive)
+            }
+            if (temp == 4 && Guitext.GetComponent<SlotMachine>().defensive)
                 {
                     if (winCounter == 2)
                     {
@@ -188,7 +189,6 @@ public class CheckBet : MonoBehaviour
                         Guitext.GetComponent<SlotMachine>().yardcounter += 40;
                     }
                 }
-            }
 
             if (temp == 1 && !Guitext.GetComponent<SlotMachine>().defensive)
             {
@@ -214,7 +214,8 @@ public class CheckBet : MonoBehaviour
                     Guitext.GetComponent<SlotMachine>().yards += 30;
                     Guitext.GetComponent<SlotMachine>().yardcounter += 30;
                 }
-                if (Guitext.GetComponent<SlotMachine>().defensive)
+            }
+            if (temp == 1 && Guitext.GetComponent<SlotMachine>().defensive)
                 {
                     if (winCounter == 2)
                     {
@@ -237,7 +238,6 @@ public class CheckBet : MonoBehaviour
                         Guitext.GetComponent<SlotMachine>().yardcounter += 20;
                     }
                 }
-            }
 
             if (temp == 2 && !Guitext.GetComponent<SlotMachine>().defensive)
             {
@@ -263,7 +263,8 @@ public class CheckBet : MonoBehaviour
                     Guitext.GetComponent<SlotMachine>().yards += 30;
                     Guitext.GetComponent<SlotMachine>().yardcounter += 30;
                 }
-                if (Guitext.GetComponent<SlotMachine>().defensive)
+            }
+            if (temp == 2 && Guitext.GetComponent<SlotMachine>().defensive)
                 {
                     if (winCounter == 2)
                     {
@@ -290,7 +291,6 @@ public class CheckBet : MonoBehaviour
                         Guitext.GetComponent<SlotMachine>().yardcounter += 50;
                     }
                 }
-            }
 
             if (temp == 3 && !Guitext.GetComponent<SlotMachine>().defensive)
             {
@@ -318,7 +318,8 @@ public class CheckBet : MonoBehaviour
                     Guitext.GetComponent<SlotMachine>().yards += 45;
                     Guitext.GetComponent<SlotMachine>().yardcounter += 45;
                 }
-                if (Guitext.GetComponent<SlotMachine>().defensive)
+            }
+            if (temp == 3 && Guitext.GetComponent<SlotMachine>().defensive)
                 {
                     if (winCounter == 2)
                     {
@@ -343,7 +344,6 @@ public class CheckBet : MonoBehaviour
                         Guitext.GetComponent<SlotMachine>().yardcounter += 45;
                     }
                 }
-            }
 
             if (temp == 5 && !Guitext.GetComponent<SlotMachine>().defensive)
             {
@@ -367,7 +367,8 @@ public class CheckBet : MonoBehaviour
                     Guitext.GetComponent<SlotMachine>().yards += 20;
                     Guitext.GetComponent<SlotMachine>().yardcounter += 20;
                 }
-                if (Guitext.GetComponent<SlotMachine>().defensive)
+            }
+            if (temp == 5 && Guitext.GetComponent<SlotMachine>().defensive)
                 {
                     if (winCounter == 2)
                     {
@@ -394,7 +395,6 @@ public class CheckBet : MonoBehaviour
                         Guitext.GetComponent<SlotMachine>().yardcounter += 30;
                     }
                 }
-            }
 
             if (temp == 7 && !Guitext.GetComponent<SlotMachine>().defensive)
             {
@@ -422,7 +422,8 @@ public class CheckBet : MonoBehaviour
                     Guitext.GetComponent<SlotMachine>().yards += 40;
                     Guitext.GetComponent<SlotMachine>().yardcounter += 40;
                 }
-                if (Guitext.GetComponent<SlotMachine>().defensive)
+            }
+            if (temp == 7 && Guitext.GetComponent<SlotMachine>().defensive)
                 {
                     if (winCounter == 2)
                     {
@@ -449,7 +450,6 @@ public class CheckBet : MonoBehaviour
                         Guitext.GetComponent<SlotMachine>().yardcounter += 40;
                     }
                 }
-            }
 
             if (temp == 8 && !Guitext.GetComponent<SlotMachine>().defensive)
             {
@@ -475,7 +475,8 @@ public class CheckBet : MonoBehaviour
                     Guitext.GetComponent<SlotMachine>().yards += 40;
                     Guitext.GetComponent<SlotMachine>().yardcounter += 40;
                 }
-                if (Guitext.GetComponent<SlotMachine>().defensive)
+            }
+            if (temp == 8 && Guitext.GetComponent<SlotMachine>().defensive)
                 {
                     if (winCounter == 2)
                     {
@@ -500,7 +501,6 @@ public class CheckBet : MonoBehaviour
                         Guitext.GetComponent<SlotMachine>().yardcounter += 40;
                     }
                 }
-            }
 
             if (temp == 9 && !Guitext.GetComponent<SlotMachine>().defensive)
             {
@@ -528,7 +528,8 @@ public class CheckBet : MonoBehaviour
                     Guitext.GetComponent<SlotMachine>().yards += 45;
                     Guitext.GetComponent<SlotMachine>().yardcounter += 45;
                 }
-                if (Guitext.GetComponent<SlotMachine>().defensive)
+            }
+            if (temp == 9 && Guitext.GetComponent<SlotMachine>().defensive)
                 {
                     if (winCounter == 2)
                     {
@@ -551,11 +552,10 @@ public class CheckBet : MonoBehaviour
                     else if (winCounter == 5)
                     {
                         wintemp = 45;
-                        Guitext.GetComponent<SlotMachine>().yards += 40;
-                        Guitext.GetComponent<SlotMachine>().yardcounter += 40;
+                        Guitext.GetComponent<SlotMachine>().yards += 45;
+                        Guitext.GetComponent<SlotMachine>().yardcounter += 45;
                     }
                 }
-            }
 
             // Symbol 10 pays a flat 50 for any run length from 2 to 5, in both modes.
             if (temp == 10)
@@ -629,7 +629,8 @@ public class CheckBet : MonoBehaviour
                     Guitext.GetComponent<SlotMachine>().yards += 50;
                     Guitext.GetComponent<SlotMachine>().yardcounter += 50;
                 }
-                if (Guitext.GetComponent<SlotMachine>().defensive)
+            }
+            if (temp == 12 && Guitext.GetComponent<SlotMachine>().defensive)
                 {
                     if (winCounter == 2)
                     {
@@ -654,7 +655,6 @@ public class CheckBet : MonoBehaviour
                         Guitext.GetComponent<SlotMachine>().yardcounter += 30;
                     }
                 }
-            }
 
             // Adds to the running total rather than replacing it, so several winning lines in one
             // spin add up. Example: wins of 20 and 15 leave amountWon at 35.

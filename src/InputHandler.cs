@@ -89,6 +89,7 @@ public class InputHandler : MonoBehaviour
 				{
 					Def_Paybook.gameObject.SetActive(true);
 					Off_Paybook.gameObject.SetActive(false);
+					PaybookOff = false;
 				}
 				if(PaybookDef == true)
 				{
@@ -104,12 +105,13 @@ public class InputHandler : MonoBehaviour
 			{
 	
 
-				// Opening one pay table always hides the other, but only this button's flag flips,
-				// so the other button's flag can disagree with what is on screen.
+				// Opening one pay table always hides the other and clears its flag, so the next click
+				// on the other button opens it again.
 				if(PaybookOff == false)
 				{
                     Off_Paybook.gameObject.SetActive(true);
                     Def_Paybook.gameObject.SetActive(false);
+                    PaybookDef = false;
                 }
 				if(PaybookOff == true)
 				{

@@ -160,7 +160,7 @@ public class SlotMachine : MonoBehaviour
 	
     /// <summary>
     /// Only odd line counts 1, 3, 5, 7, 9 set flags, while betLines is clamped to 1..5 elsewhere,
-    /// so 7 and 9 are never reached from FixedUpdate. Flags are only ever set here, never cleared.
+    /// so 7 and 9 are never reached from Update. Flags are only ever set here, never cleared.
     /// </summary>
     void checkBet()
     {
@@ -197,10 +197,10 @@ public class SlotMachine : MonoBehaviour
     }
     public int yardcounter = 0;
     /// <summary>
-    /// Runs the whole machine each physics step: selector position, yard meter, bet line display,
+    /// Runs the whole machine each frame: selector position, yard meter, bet line display,
     /// credit limits, possession change, reel stopping and nudging, in that order.
     /// </summary>
-    public void FixedUpdate()
+    public void Update()
     {
         Vector3 v = Reelselector.gameObject.transform.position;
         v.x = Reelselector.gameObject.transform.position.x;
@@ -208,8 +208,6 @@ public class SlotMachine : MonoBehaviour
         v.z = Reelselector.gameObject.transform.position.z;
         Reelselector.transform.position = v;
         // Moves the reel selector over reel reelint; positions are 0.11 apart starting at 0.218.
-        // reelint is clamped further down, so a value of 5 or -1 from a key press shows no move
-        // until the next step.
         if (reelint == 0)
         {
             v.x = 0.218f;
@@ -570,16 +568,15 @@ public class SlotMachine : MonoBehaviour
             raycam.GetComponent<InputHandler>().enabled = false;
             if (Input.GetKeyDown(KeyCode.RightArrow))
             {
-                reelint = reelint + 1;
+                reelint = Mathf.Clamp(reelint + 1, 0, 4);
             }
             if (Input.GetKeyDown(KeyCode.LeftArrow))
             {
-                reelint = reelint - 1;
+                reelint = Mathf.Clamp(reelint - 1, 0, 4);
             }
             if (Input.GetKeyDown(KeyCode.UpArrow))
             {
-                // One stop forward; reelint was clamped earlier this step, so the index stays in
-                // 0..4.
+                // One stop forward; the arrows keep reelint in 0..4.
                 Reels[reelint].transform.Rotate(12, 0, 0);
                 reelselect = false;
             }

@@ -226,7 +226,11 @@ public class GameTests
         Assert.False(red.activeSelf);
         Assert.Equal("Light_On", machine.Defence_Light.renderer.material.name);
         Assert.Equal("Light_Off", machine.Offence_Light.renderer.material.name);
-        for (int i = 0; i < 4; i++)
+        // Five goals pay by the defence table: 35 yards, and the bet of 5 back.
+        Spin(goals);
+        Assert.Equal("YOU WIN: 40", machine.guiText.text);
+        Assert.Equal(35, machine.yards);
+        for (int i = 0; i < 3; i++)
         {
             Spin(losing);
         }
@@ -289,7 +293,8 @@ public class GameTests
     [Fact]
     public void CameraReachesItsTarget()
     {
-        Play("wait 1000");
+        // The move takes 2.5 s, 125 frames.
+        Play("wait 126");
         Vector3 camera = machine.raycam.transform.position;
         Vector3 target = machine.raycam.GetComponent<CameraTransition>().target.position;
         Assert.Equal(target.z, camera.z, 2);

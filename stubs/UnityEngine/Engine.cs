@@ -25,7 +25,7 @@ namespace UnityEngine
         }
 
         // Runs one frame: a Mouse0 press sends OnMouseDown to the object under the mouse, then every
-        // enabled behaviour on an active object gets Start (once), FixedUpdate, Update, its
+        // enabled behaviour on an active object gets Start (once), Update, its
         // coroutines' next step and OnGUI, and playing animations move on by one step.
         public static void Frame()
         {
@@ -60,7 +60,6 @@ namespace UnityEngine
                 }
             }
             Each(behaviours, "Start");
-            Each(behaviours, "FixedUpdate");
             Each(behaviours, "Update");
             routines.RemoveAll(routine => !routine.MoveNext());
             routines.AddRange(newRoutines);
@@ -118,7 +117,7 @@ namespace UnityEngine
 
     public static class Time
     {
-        // One fixed step serves FixedUpdate and Update alike.
+        // Every frame lasts 0.02 s.
         public static float deltaTime { get { return 0.02f; } }
         public static float timeScale { get { return 1f; } }
     }
